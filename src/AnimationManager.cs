@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class AnimationManager : MonoBehaviour
+{
+	public void CloseMenu()
+	{
+		gameObject.SetActive(false);
+	}
+
+	public void GoOnFailed()
+	{
+		GamePlay.Instance.GameStatus = GameState.Playing;
+		CloseMenu();
+	}
+}
