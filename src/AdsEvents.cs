@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using InitScriptName;
 using UnityEngine.SceneManagement;
+using UnityEngine.Advertisements;
 
 public class AdsEvents : MonoBehaviour
 {
@@ -34,11 +35,12 @@ public class AdsEvents : MonoBehaviour
 
 	public bool GetRewardedUnityAdsReady()
 	{
-		return false;
+		return Advertisement.IsReady(rewardedVideoZone);
 	}
 
 	public void ShowRewardedAds()
 	{
+		Advertisement.Show(rewardedVideoZone, new ShowOptions { resultCallback = result => { if (result == ShowResult.Finished) CheckRewardedAds(); } });
 	}
 
 	private void CheckRewardedAds()
@@ -109,6 +111,7 @@ public class AdsEvents : MonoBehaviour
 
 	public void ShowVideo()
 	{
+		Advertisement.Show(nonRewardedVideoZone);
 	}
 
 	public void ShowAds(bool chartboost = true)
